@@ -69,12 +69,12 @@ namespace AnonimusCreator
             }
             return null;
         }
-        private void randomImage_Click(object sender, EventArgs e)
+        internal void randomImage_Click(object sender, EventArgs e)
         {
             this.Hide();
             this._frm2.Show();
             // Resolved against the current working directory, not the executable's folder.
-            string path = System.Environment.CurrentDirectory + "\\photos\\";
+            string path = System.Environment.CurrentDirectory + "/photos/";
             // Next excludes its upper bound, hence the +1: with 5 files in photos the pick is
             // 1.jpg to 5.jpg. Every file is counted, so the folder must hold only files numbered
             // from 1.
