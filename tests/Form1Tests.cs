@@ -2,8 +2,8 @@ namespace AnonimusCreator.Tests
 {
     using System;
     using System.Drawing;
-    using System.Linq;
     using System.IO;
+    using System.Linq;
     using System.Reflection;
     using System.Windows.Forms;
     using Xunit;
@@ -46,13 +46,13 @@ namespace AnonimusCreator.Tests
         public void BrowseShowsTheChosenPictureAndCancelLeavesForm1()
         {
             AnswerOpenDialog(null);
-            this.Click(this.form1, "button1");
+            Click(this.form1, "button1");
             Assert.True(this.form1.Visible);
             Assert.False(this.form2.Visible);
             Assert.Null(this.form1.bmp);
 
             AnswerOpenDialog(Path.GetFullPath("photos/2.jpg"));
-            this.Click(this.form1, "button1");
+            Click(this.form1, "button1");
             Assert.False(this.form1.Visible);
             Assert.True(this.form2.Visible);
             Assert.Equal(this.form2.pictureBox1.Size, this.form2.pictureBox1.Image.Size);
@@ -63,7 +63,7 @@ namespace AnonimusCreator.Tests
         [Fact]
         public void InternetStartShowsForm2()
         {
-            this.Click(this.form1, "button2");
+            Click(this.form1, "button2");
             Assert.False(this.form1.Visible);
             Assert.True(this.form2.Visible);
         }
@@ -71,13 +71,13 @@ namespace AnonimusCreator.Tests
         [Fact]
         public void ClosingForm2ShowsForm1AndForm2ShowsAgain()
         {
-            this.Click(this.form1, "randomImage");
+            Click(this.form1, "randomImage");
             this.form2.Close();
             Assert.True(this.form1.Visible);
             Assert.False(this.form2.Visible);
             Assert.False(this.form2.IsDisposed);
 
-            this.Click(this.form1, "button2");
+            Click(this.form1, "button2");
             Assert.False(this.form1.Visible);
             Assert.True(this.form2.Visible);
             Assert.False(this.form2.button2.Visible);
@@ -86,7 +86,7 @@ namespace AnonimusCreator.Tests
         [Fact]
         public void RandomImageShowsAResizedDictionaryPicture()
         {
-            this.Click(this.form1, "randomImage");
+            Click(this.form1, "randomImage");
             Assert.False(this.form1.Visible);
             Assert.True(this.form2.Visible);
             Assert.True(this.form2.button2.Visible);
@@ -98,7 +98,7 @@ namespace AnonimusCreator.Tests
         [Fact]
         public void Form2Button2ShowsAnotherPick()
         {
-            this.Click(this.form1, "randomImage");
+            Click(this.form1, "randomImage");
             int first = PictureNumber(this.form2.pictureBox1.Image);
             for (int i = 0; i < 50 && PictureNumber(this.form2.pictureBox1.Image) == first; i++)
             {
@@ -108,7 +108,7 @@ namespace AnonimusCreator.Tests
             Assert.Same(this.form1.bmp, this.form2.pictureBox1.Image);
         }
 
-        private void Click(Form form, string name)
+        private static void Click(Form form, string name)
         {
             ((Button)form.Controls.Find(name, true)[0]).PerformClick();
         }
