@@ -39,10 +39,11 @@ namespace AnonimusCreator
 			this._openFileDialog.Filter = "АНАНИМНАЯ КАРТИНКА(*.PNG;*.JPG)|*.PNG;*.JPG|ВСЕ АНАНИМУСЫ (*.*)|*.*";
 			if (this._openFileDialog.ShowDialog() == DialogResult.OK)
 			{
+				this.bmp?.Dispose();
 				this.bmp = new Bitmap(this._openFileDialog.FileName);
 				base.Hide();
 				this._frm2.Show();
-				this._frm2.pictureBox1.Image = resizeImage(new Bitmap(this._openFileDialog.FileName), new System.Drawing.Size(this._frm2.pictureBox1.Width, this._frm2.pictureBox1.Height));
+				this._frm2.pictureBox1.Image = resizeImage(this.bmp, new System.Drawing.Size(this._frm2.pictureBox1.Width, this._frm2.pictureBox1.Height));
 			}
 		}
 
@@ -82,10 +83,14 @@ namespace AnonimusCreator
             Image img = Image.FromFile(path + rd.Next(1,
                 (int)new DirectoryInfo(path).GetFiles().Length + 1
                 ).ToString() + ".jpg");
+            Image file = img;
             img = resizeImage(img, new System.Drawing.Size(this._frm2.pictureBox1.Width, this._frm2.pictureBox1.Height));
+            file.Dispose();
             // Here bmp keeps the resized copy, while button1_Click stores the full-size file in
             // bmp.
+            this.bmp?.Dispose();
             this._frm2.pictureBox1.Image = (Image)(this.bmp = new Bitmap(img));
+            img.Dispose();
             this._frm2.button2.Visible = true;
         }
         /// <summary>
