@@ -81,7 +81,7 @@ namespace AnonimusCreator
             // from 1.
             Random rd = new Random();           
             Image img = Image.FromFile(path + rd.Next(1,
-                (int)new DirectoryInfo(path).GetFiles().Length + 1
+                new DirectoryInfo(path).GetFiles().Length + 1
                 ).ToString() + ".jpg");
             Image file = img;
             img = resizeImage(img, new System.Drawing.Size(this._frm2.pictureBox1.Width, this._frm2.pictureBox1.Height));
@@ -89,7 +89,7 @@ namespace AnonimusCreator
             // Here bmp keeps the resized copy, while button1_Click stores the full-size file in
             // bmp.
             this.bmp?.Dispose();
-            this._frm2.pictureBox1.Image = (Image)(this.bmp = new Bitmap(img));
+            this._frm2.pictureBox1.Image = this.bmp = new Bitmap(img);
             img.Dispose();
             this._frm2.button2.Visible = true;
         }
