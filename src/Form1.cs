@@ -59,8 +59,7 @@ namespace AnonimusCreator
         private ImageCodecInfo GetEncoder(ImageFormat format)
         {
             ImageCodecInfo[] encoders = ImageCodecInfo.GetImageEncoders();
-            ImageCodecInfo[] array = encoders;
-            foreach (ImageCodecInfo imageCodecInfo in array)
+            foreach (ImageCodecInfo imageCodecInfo in encoders)
             {
                 
                 if (imageCodecInfo.FormatID == format.Guid)
